@@ -51,8 +51,7 @@ namespace Renraro.CommonStandardItemsImporterExporter
                 // Without a number format only whole numbers that fit in a long are accepted;
                 // "12.5" or "1,000" throws.
                 long number;
-                var isLong = Int64.TryParse(importValue, out number);
-                if (isLong)
+                if (Int64.TryParse(importValue, out number))
                 {
                     return number;
                 }
